@@ -87,15 +87,15 @@ namespace DaXieConvertor.Spirit
             txt += rank4.ToStr();
 
             //亿级
-            RankInfo rank3 = GetRank(integer, 3, rank4.HasValue, rank4.Ones == 0, complete);
+            RankInfo rank3 = GetRank(integer, 3, rank4.HasValue, rank4.Ge == 0, complete);
             txt += rank3.ToStr();
 
             //万级
-            RankInfo rank2 = GetRank(integer, 2, rank4.HasValue || rank3.HasValue, rank3.Ones == 0, complete);
+            RankInfo rank2 = GetRank(integer, 2, rank4.HasValue || rank3.HasValue, rank3.Ge == 0, complete);
             txt += rank2.ToStr();
 
             //个级
-            RankInfo rank1 = GetRank(integer, 1, rank4.HasValue || rank3.HasValue || rank2.HasValue, rank2.Ones == 0, complete);
+            RankInfo rank1 = GetRank(integer, 1, rank4.HasValue || rank3.HasValue || rank2.HasValue, rank2.Ge == 0, complete);
             txt += rank1.ToStr();
 
             //合并连续的零，去掉首尾的零
@@ -147,9 +147,9 @@ namespace DaXieConvertor.Spirit
             content = numStr;
 
             RankInfo ret = new RankInfo(level, hasParent, zeroAhead, complete);
-            ret.Ones = int.Parse(content[(level - 1) * 4].ToString());
-            ret.Tens = int.Parse(content[1 + (level - 1) * 4].ToString());
-            ret.Hundreds = int.Parse(content[2 + (level - 1) * 4].ToString());
+            ret.Ge = int.Parse(content[(level - 1) * 4].ToString());
+            ret.Shi = int.Parse(content[1 + (level - 1) * 4].ToString());
+            ret.Bai = int.Parse(content[2 + (level - 1) * 4].ToString());
             ret.Qian = int.Parse(content[3 + (level - 1) * 4].ToString());
 
             return ret;

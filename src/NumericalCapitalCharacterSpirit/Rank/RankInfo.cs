@@ -155,7 +155,7 @@ namespace DaXieConvertor.Spirit
 
         private static string GetString(int id)
         {
-            return joLR9o0a7MErT9p8D5.StringTable.euDaOHN9P5(id);
+            return StringTable.StringTable.euDaOHN9P5(id);
         }
     }
 }
