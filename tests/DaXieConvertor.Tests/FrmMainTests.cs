@@ -88,5 +88,23 @@ namespace DaXieConvertor.Tests
             Assert.False(Find<CheckBox>(again, "chkCompact").Checked);
             again.Close();
         }
+
+        [Fact]
+        public void EveryCharacterOfAResult_HasAnUnpackedSound()
+        {
+            FrmMain form = OpenFresh();
+            string sounds = Find<string>(form, "soundsPath");
+            Find<CheckBox>(form, "chkPrefix").Checked = true;
+            Assert.True(File.Exists(Path.Combine(sounds, "人民币.wav")));
+            foreach (string amount in new[] { "1234567890123.45", "10" })
+            {
+                Find<TextBox>(form, "txtNumber").Text = amount;
+                foreach (char c in Find<Label>(form, "lblRes").Text.Replace("人民币", ""))
+                {
+                    Assert.True(File.Exists(Path.Combine(sounds, c + ".wav")), c + ".wav");
+                }
+            }
+            form.Close();
+        }
     }
 }
