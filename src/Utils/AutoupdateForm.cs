@@ -13,9 +13,9 @@ public class UpdateInfo
     public static UpdateInfo Parse(string josn)
     {
         UpdateInfo x = new UpdateInfo();
-        var rule = @"\""(.*?)\""";
+        var rule = @"\""enforced\""\s*?:\s*?(\w+)";
 
-        var isHave = GetContext(josn, rule + @":\s*?true").ToLower();
+        var isHave = (GetContext(josn, rule) ?? "").ToLower();
         if (isHave == "true")
         {
             x.Enforced = true;
@@ -24,10 +24,10 @@ public class UpdateInfo
         {
             x.Enforced = false;
         }
-        rule = @"\""(.*?)\""\s*?:\s*?\""(.*?)\"",";
-        x.Caption = GetContext(josn, rule + "\"caption\"");
-        x.Message = GetContext(josn, rule + "\"message\"");
-        x.Url = GetContext(josn, rule + "\"url\"");
+        rule = @"\s*?:\s*?\""(.*?)\""";
+        x.Caption = GetContext(josn, "\"caption\"" + rule);
+        x.Message = GetContext(josn, "\"message\"" + rule);
+        x.Url = GetContext(josn, "\"url\"" + rule);
 
         return x;
     }
@@ -37,7 +37,7 @@ public class UpdateInfo
         System.Text.RegularExpressions.Match ma;
         string context;
         ma = r.Match((string)e);
-        context = ma.Groups[""].Value.Trim();
+        context = ma.Success ? ma.Groups[1].Value.Trim() : null;
         return context;
     }
 }
