@@ -22,7 +22,14 @@ public class Common
         }
         catch
         {
-
+            //Mono 在 Linux 上无法直接打开网址时，交给 xdg-open
+            try
+            {
+                System.Diagnostics.Process.Start("xdg-open", url);
+            }
+            catch
+            {
+            }
         }
     }
 
