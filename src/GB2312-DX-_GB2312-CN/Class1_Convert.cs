@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace DaXieConvertor.Spirit
@@ -53,7 +54,7 @@ namespace DaXieConvertor.Spirit
             number = Math.Abs(decimal.Parse(number.ToString("0.00")));
 
             //分出小数部分和整数部分
-            string[] strs = number.ToString("0.00").Split('.');
+            string[] strs = number.ToString("0.00", CultureInfo.InvariantCulture).Split('.');
 
             //整数部分
             decimal integer = decimal.Parse(strs[0]);
@@ -132,7 +133,7 @@ namespace DaXieConvertor.Spirit
         /// <param name="complete">是否使用完整大写</param>
         public static RankInfo GetRank(decimal integerParts, int level, bool hasParent, bool zeroAhead, bool complete)
         {
-            string content = integerParts.ToString("0000,0000,0000,0000")
+            string content = integerParts.ToString("0000,0000,0000,0000", CultureInfo.InvariantCulture)
                             .Replace(",", "");
             string numStr = "";
 

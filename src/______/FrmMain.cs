@@ -2,6 +2,7 @@ using DaXieConvertor.Utils;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -132,7 +133,7 @@ namespace DaXieConvertor
         {
             decimal dec;
             //获取输入框值
-            if (!decimal.TryParse(txtNumber.Text.Trim(), out dec))
+            if (!decimal.TryParse(txtNumber.Text.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out dec))
             {
                 lblRes.Text = "";
                 lblNumber.Text = "";

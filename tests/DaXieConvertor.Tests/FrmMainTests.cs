@@ -53,6 +53,8 @@ namespace DaXieConvertor.Tests
             Find<CheckBox>(form, "chkPrefix").Checked = true;
             Find<CheckBox>(form, "chkSimple").Checked = true;
             Assert.Equal("人民币一百二十万零三百元四角正", res.Text);
+            SpiritTests.InCommaCulture(() => Find<TextBox>(form, "txtNumber").Text = "1200300.45");
+            Assert.Equal("人民币一百二十万零三百元四角五分", res.Text);
             form.Close();
         }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using DaXieConvertor.Spirit;
 using DaXieConvertor.Utils;
 using Xunit;
@@ -10,6 +12,23 @@ namespace DaXieConvertor.Tests
     /// </summary>
     public class SpiritTests
     {
+        /// <summary>
+        /// 在以逗号为小数点的区域设置下执行
+        /// </summary>
+        internal static void InCommaCulture(Action action)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         [Fact]
         public void Convert_FullCompactNegativeAndFen()
         {
@@ -57,6 +76,8 @@ namespace DaXieConvertor.Tests
             Assert.Equal("-1,2345,6789", NumberFormat.FormatWithChineseSeparator(-123456789L));
             Assert.Equal("1234", NumberFormat.FormatWithChineseSeparator(1234L));
             Assert.Equal("12,3456.79", NumberFormat.FormatWithChineseSeparator(123456.789d));
+            InCommaCulture(() => Assert.Equal("12,3456.79", NumberFormat.FormatWithChineseSeparator(123456.789d)));
+            Assert.Equal("NaN", NumberFormat.FormatWithChineseSeparator(double.NaN));
         }
     }
 }

@@ -1,6 +1,7 @@
 namespace DaXieConvertor.Utils
 {
     using System;
+    using System.Globalization;
     using System.Text.RegularExpressions;
 
     public class NumberFormat
@@ -18,7 +19,11 @@ namespace DaXieConvertor.Utils
 
         public static string FormatWithChineseSeparator(double number)
         {
-            string[] strArray = number.ToString(LookupString(0xA8C)).Split(new char[] { '.' });
+            string[] strArray = number.ToString(LookupString(0xA8C), CultureInfo.InvariantCulture).Split(new char[] { '.' });
+            if (strArray.Length < 2)
+            {
+                return strArray[0];
+            }
             string input = strArray[0];
             string fraction = strArray[1];
             string str2 = Regex.Replace(input, LookupString(0xA54), LookupString(0xA80));
