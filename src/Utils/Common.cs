@@ -41,7 +41,7 @@ public class Common
         HttpWebRequest webRequest;
         HttpWebResponse webResponse;
         StreamReader sr;
-        bool isUrl = Url.ToLower().Trim().StartsWith("http://");
+        bool isUrl = Url.ToLower().Trim().StartsWith("https://");
         if (isUrl)
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
