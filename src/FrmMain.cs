@@ -301,7 +301,7 @@ namespace DaXieConvertor
         /// <returns></returns>
         private static string GetString(int id)
         {
-            return (string)StringTable.StringTable.euDaOHN9P5(id);
+            return StringTable.StringTable.GetString(id);
         }
 
         /// <summary>

@@ -108,7 +108,7 @@ namespace DaXieConvertor.Spirit
         internal static decimal Multiply(decimal e, decimal o) => e * o;
         internal static long TruncateToLong(decimal e) => (long)e;
         internal static int GetStringLength(object e) => ((string)e).Length;
-        internal static object LookupText(int e) => StringTable.StringTable.euDaOHN9P5(e);
+        internal static object LookupText(int e) => StringTable.StringTable.GetString(e);
         internal static object SubstringFrom(object e, int o) => ((string)e).Substring(o);
         internal static object SubstringAt(object e, int o, int ad) => ((string)e).Substring(o, ad);
         internal static int ParseInt(object e) => System.Convert.ToInt32((string)e);

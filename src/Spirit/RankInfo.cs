@@ -155,7 +155,7 @@ namespace DaXieConvertor.Spirit
 
         private static string GetString(int id)
         {
-            return StringTable.StringTable.euDaOHN9P5(id);
+            return StringTable.StringTable.GetString(id);
         }
     }
 }

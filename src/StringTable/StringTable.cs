@@ -133,14 +133,5 @@ namespace StringTable
         {
             return Texts[id];
         }
-
-        /// <summary>
-        /// 按编号读取文本，同 GetString
-        /// </summary>
-        /// <param name="id">编号</param>
-        public static string euDaOHN9P5(int id)
-        {
-            return GetString(id);
-        }
     }
 }

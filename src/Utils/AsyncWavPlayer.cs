@@ -70,7 +70,7 @@ namespace DaXieConvertor.Utils
                 }
                 catch (Exception ex)
                 {
-                    Console.WriteLine(string.Concat(global::StringTable.StringTable.euDaOHN9P5(3278), ex.Message));
+                    Console.WriteLine(string.Concat(global::StringTable.StringTable.GetString(3278), ex.Message));
                     if (token.IsCancellationRequested)
                     {
                         break;

@@ -32,7 +32,7 @@ namespace DaXieConvertor.Utils
 
         internal static string LookupString(int id)
         {
-            return (string) StringTable.StringTable.GetString(id);
+            return StringTable.StringTable.GetString(id);
         }
     }
 }
