@@ -54,7 +54,7 @@ namespace DaXieConvertor.Utils
             }
             catch
             {
-                throw new Exception(LookupString(0xA20));
+                throw new Exception(LookupString(2592));
             }
         }
 
@@ -65,7 +65,7 @@ namespace DaXieConvertor.Utils
 
         static ConfigMgr()
         {
-            ConfigFileName = LookupString(0xA3E);
+            ConfigFileName = LookupString(2622);
         }
     }
 }
