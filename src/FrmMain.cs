@@ -92,11 +92,11 @@ namespace DaXieConvertor
         {
             try
             {
-                string strParam1 = GetString(72);
-                string strParam2 = "";
+                string strVersion = GetString(72);
+                string strKey = "";
                 string strNamespace = GetType().Namespace;
                 string strHost = GetString(92);
-                string strUrl = string.Concat(new string[] { strHost, GetString(176), strParam1, GetString(196), strParam2, GetString(216), strNamespace });
+                string strUrl = string.Concat(new string[] { strHost, GetString(176), strVersion, GetString(196), strKey, GetString(216), strNamespace });
                 string strHtml = Common.GetHtmlSource(strUrl, GetString(240));
                 UpdateInfo info = UpdateInfo.Parse(strHtml);
                 if (info == null || info.Message == null) return;

@@ -82,8 +82,7 @@ namespace DaXieConvertor.Spirit
             get
             {
                 string unit;
-                int l = Level;
-                switch (l)
+                switch (Level)
                 {
                     default:
                         unit = GetString(292);
@@ -112,8 +111,7 @@ namespace DaXieConvertor.Spirit
             string result;
             if (Ge == 0 && Shi == 0 && Bai == 0 && Qian == 0)
             {
-                bool hasParent = HasParent;
-                if (hasParent)
+                if (HasParent)
                 {
                     result = "零";
                 }
@@ -149,8 +147,7 @@ namespace DaXieConvertor.Spirit
                 }
             }
 
-            string res = result + Unit;
-            return res;
+            return result + Unit;
         }
 
         private static string GetString(int id)

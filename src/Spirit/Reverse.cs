@@ -68,12 +68,12 @@ namespace DaXieConvertor.Spirit
         /// <returns></returns>
         public decimal Execute(string value)
         {
-            int location = 1;
+            int sign = 1;
 
             value = value.Replace(LookupText(254), "");
             if (value.StartsWith(LookupText(2708)))
             {
-                location = -1;
+                sign = -1;
             }
             value = value.Replace(LookupText(2708), "");
             value = value.Replace(LookupText(298), "");
@@ -109,7 +109,7 @@ namespace DaXieConvertor.Spirit
             {
                 throw new Exception(LookupText(3260) + value);
             }
-            return returnValue * location;
+            return returnValue * sign;
         }
 
         /// <summary>

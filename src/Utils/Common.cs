@@ -36,18 +36,18 @@ public class Common
     /// <summary>
     /// 得到网页返回数据
     /// </summary>
-    public static string GetHtmlSource(string Url, string encodingFormat = "utf-8")
+    public static string GetHtmlSource(string url, string encodingFormat = "utf-8")
     {
         HttpWebRequest webRequest;
         HttpWebResponse webResponse;
         StreamReader sr;
-        bool isUrl = Url.ToLower().Trim().StartsWith("https://");
-        if (isUrl)
+        bool isHttps = url.ToLower().Trim().StartsWith("https://");
+        if (isHttps)
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
         }
         //创建request对象
-        webRequest = (HttpWebRequest)WebRequest.Create(Url.ToString());
+        webRequest = (HttpWebRequest)WebRequest.Create(url);
         webRequest.ServicePoint.Expect100Continue = true;
         webRequest.Method = "GET";
         webRequest.Timeout = 30000;

@@ -26,8 +26,8 @@ namespace DaXieConvertor.Utils
             }
             string input = strArray[0];
             string fraction = strArray[1];
-            string str2 = Regex.Replace(input, LookupString(2644), LookupString(2688));
-            return str2 + LookupString(0) + fraction;
+            string grouped = Regex.Replace(input, LookupString(2644), LookupString(2688));
+            return grouped + LookupString(0) + fraction;
         }
 
         internal static string LookupString(int id)

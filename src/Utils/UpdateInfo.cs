@@ -10,34 +10,31 @@ public class UpdateInfo
 
     public string Url { get; set; }
 
-    public static UpdateInfo Parse(string josn)
+    public static UpdateInfo Parse(string json)
     {
-        UpdateInfo x = new UpdateInfo();
+        UpdateInfo info = new UpdateInfo();
         var rule = @"\""enforced\""\s*?:\s*?(\w+)";
 
-        var isHave = (GetContext(josn, rule) ?? "").ToLower();
-        if (isHave == "true")
+        var enforced = (GetContext(json, rule) ?? "").ToLower();
+        if (enforced == "true")
         {
-            x.Enforced = true;
+            info.Enforced = true;
         }
         else
         {
-            x.Enforced = false;
+            info.Enforced = false;
         }
         rule = @"\s*?:\s*?\""(.*?)\""";
-        x.Caption = GetContext(josn, "\"caption\"" + rule);
-        x.Message = GetContext(josn, "\"message\"" + rule);
-        x.Url = GetContext(josn, "\"url\"" + rule);
+        info.Caption = GetContext(json, "\"caption\"" + rule);
+        info.Message = GetContext(json, "\"message\"" + rule);
+        info.Url = GetContext(json, "\"url\"" + rule);
 
-        return x;
+        return info;
     }
-    static string GetContext(object e, object o)
+    static string GetContext(string input, string pattern)
     {
-        var r = new System.Text.RegularExpressions.Regex((string)o);
-        System.Text.RegularExpressions.Match ma;
-        string context;
-        ma = r.Match((string)e);
-        context = ma.Success ? ma.Groups[1].Value.Trim() : null;
-        return context;
+        var r = new System.Text.RegularExpressions.Regex(pattern);
+        var ma = r.Match(input);
+        return ma.Success ? ma.Groups[1].Value.Trim() : null;
     }
 }
