@@ -9,7 +9,7 @@ namespace DaXieConvertor.Utils
 
     public class AsyncWavPlayer
     {
-        private Queue<string> _audioQuery = new Queue<string>();
+        private Queue<string> _audioQueue = new Queue<string>();
         private Task _backgroundTask = null;
         private CancellationTokenSource _cancellationTokenSource = new CancellationTokenSource();
         private SoundPlayer _soundPlayer = null;
@@ -18,12 +18,12 @@ namespace DaXieConvertor.Utils
         {
             foreach (string file in files)
             {
-                _audioQuery.Enqueue(file);
+                _audioQueue.Enqueue(file);
             }
         }
 
         /// <summary>
-        /// شروع پخش صوت در صورتی که پخش قبلی به پایان رسیده باشد
+        /// 开始播放，上一次播放结束后才会开始
         /// </summary>
         public void StartPlayback()
         {
@@ -36,7 +36,7 @@ namespace DaXieConvertor.Utils
         }
 
         /// <summary>
-        /// لغو پخش صوت
+        /// 停止播放
         /// </summary>
         public void StopPlayback()
         {
@@ -50,9 +50,9 @@ namespace DaXieConvertor.Utils
 
         private async Task PlayQueueAsync(CancellationToken token)
         {
-            while (!token.IsCancellationRequested && _audioQuery.Count > 0)
+            while (!token.IsCancellationRequested && _audioQueue.Count > 0)
             {
-                string file = _audioQuery.Dequeue();
+                string file = _audioQueue.Dequeue();
                 try
                 {
                     using (_soundPlayer = new SoundPlayer(file))
